@@ -404,17 +404,13 @@ namespace IxriTia
 
         public void VertexDrawTriangle(float x0, float y0, byte red0, byte green0, byte blue0, byte alpha0, float x1, float y1, byte red1, byte green1, byte blue1, byte alpha1, float x2, float y2, byte red2, byte green2, byte blue2, byte alpha2)
         {
-            // The vertex declaration must match VertexPositionColor before the draw, or the device
-            // reads the vertices wrongly.
-            graphics.GraphicsDevice.VertexDeclaration = positionColorVertexDeclaration;
             // Culling is turned off so the triangle draws whatever its winding. The vertices are
             // passed in reverse order, and this setting is left changed for later draws.
-            graphics.GraphicsDevice.RenderState.CullMode = CullMode.None;
-            beamFillDraw.Begin();
+            graphics.GraphicsDevice.RasterizerState = RasterizerState.CullNone;
             foreach (EffectPass pass in beamFillDraw.CurrentTechnique.Passes)
             {
 
-                pass.Begin();
+                pass.Apply();
 
                 // This draws one primitive from three vertices, so exactly one triangle is drawn
                 // per call.
@@ -425,10 +421,7 @@ namespace IxriTia
                         new VertexPositionColor(new Vector3(x1, y1, 0), new Color(red1, green1, blue1, alpha1)),
                         new VertexPositionColor(new Vector3(x0, y0, 0), new Color(red0, green0, blue0, alpha0))
                     }, 0, 1);
-
-                pass.End();
             }
-            beamFillDraw.End();
         } // End Game::VertexDrawTriangle(...)
 
 

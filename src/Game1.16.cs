@@ -91,7 +91,7 @@ namespace IxriTia
         // Arrange to read text file for tuning
         public void ReadTextFile(int menu, int option)
         {
-            string path = StorageContainer.TitleLocation + "\\" + equipmentFile[menu, option] + ".txt";
+            string path = Path.Combine(StorageContainer.TitleLocation, equipmentFile[menu, option] + ".txt");
             List<string> lines = new List<string>();
             using (StreamReader reader = new StreamReader(path))
             {
@@ -117,7 +117,7 @@ namespace IxriTia
         {
 
             // The page comes from briefCurrentPage, so it must be set before this call.
-            string path = StorageContainer.TitleLocation + "\\" + storyFile[fileNum, briefCurrentPage] + ".txt";
+            string path = Path.Combine(StorageContainer.TitleLocation, storyFile[fileNum, briefCurrentPage] + ".txt");
             List<string> lines = new List<string>();
             using (StreamReader reader = new StreamReader(path))
             {
@@ -137,7 +137,7 @@ namespace IxriTia
         // Arrange to read text file for instruction
         public void ReadInstructionFile(int fileNum)
         {
-            string path = StorageContainer.TitleLocation + "\\" + instructionFile[fileNum] + ".txt";
+            string path = Path.Combine(StorageContainer.TitleLocation, instructionFile[fileNum] + ".txt");
 
             List<string> lines = new List<string>();
             using (StreamReader reader = new StreamReader(path))
@@ -158,7 +158,7 @@ namespace IxriTia
 
         public void ReadTrialModeFile()
         {
-            string path = StorageContainer.TitleLocation + "\\" + "TrialMode.txt";
+            string path = Path.Combine(StorageContainer.TitleLocation, "TrialMode.txt");
 
             List<string> lines = new List<string>();
             using (StreamReader reader = new StreamReader(path))

@@ -17,8 +17,8 @@ namespace IxriTia
         /// </summary>
         protected override void Initialize()
         {
-            positionColorVertexDeclaration = new VertexDeclaration(graphics.GraphicsDevice, VertexPositionColor.VertexElements );
-            beamFillDraw = new BasicEffect(graphics.GraphicsDevice, null);
+            positionColorVertexDeclaration = VertexPositionColor.VertexDeclaration;
+            beamFillDraw = new BasicEffect(graphics.GraphicsDevice);
 
             // The real display size is read before the preferred back buffer is set to 1280x720,
             // so the scale factors compare the desktop mode against the fixed layout size.

@@ -414,7 +414,7 @@ namespace IxriTia
             InfoVerySmall = Content.Load<SpriteFont>(@"Fonts\InfoVerySmall");
 
             // set up beam fill
-            beamFillDraw = new BasicEffect(graphics.GraphicsDevice, null);
+            beamFillDraw = new BasicEffect(graphics.GraphicsDevice);
             beamFillDraw.VertexColorEnabled = true;
 
             // initialize gameplay music timer

@@ -29,11 +29,11 @@ namespace IxriTia
                 case GameState.StateMainMenuScreen:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     DrawGameObject(planet);
@@ -46,7 +46,7 @@ namespace IxriTia
                     }
 
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.SaveState);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                     spriteBatch.Draw(menuMainTitle, new Rectangle(460, 70, 350, 130), Color.White);
                     spriteBatch.Draw(savedGameBox, new Rectangle(420, 230, 440, 385), new Color(0, 0, 0, 90));
@@ -118,7 +118,7 @@ namespace IxriTia
                     if (menuDrawAlpha <= 0) menuDrawAlpha = 0;
 
                     drawPos = (640 - (menuMainLabels[MenuMainOption].Length * 17) / 2);
-                    spriteBatch.DrawString(MenuFont, menuMainLabels[MenuMainOption], new Vector2(drawPos, menuMainYPos[MenuMainOption]), new Color(255, 0, 0, (byte)menuDrawAlpha));
+                    spriteBatch.DrawString(MenuFont, menuMainLabels[MenuMainOption], new Vector2(drawPos, menuMainYPos[MenuMainOption]), new Color(255, 0, 0, (int)(byte)menuDrawAlpha));
 
                     spriteBatch.End();
 
@@ -132,7 +132,7 @@ namespace IxriTia
                     {
                         GraphicsDevice.Clear(Color.Black);
 
-                        spriteBatch.Begin(SpriteBlendMode.Additive, SpriteSortMode.Deferred, SaveStateMode.None);
+                        spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
 
 
                         for (int j = 0; j < 10; j++)
@@ -436,7 +436,7 @@ namespace IxriTia
 
                         if (lastLevel)
                         {
-                            spriteBatch.Begin(SpriteBlendMode.Additive, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
                             // The particle loop advances lifetimes as well as drawing them. Each
                             // screen runs it at most once per frame: here on the last level, below
                             // with the ground on, or later when both are off. Running it twice
@@ -462,7 +462,7 @@ namespace IxriTia
                                         psYB[j] = psYB[j] - psExpansion[j] * 2;
                                         origin.X = particle[j].Width / 2;
                                         origin.Y = particle[j].Height / 2;
-                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                                     }
                                 }
                             }
@@ -472,8 +472,8 @@ namespace IxriTia
 
 
 
-                        GraphicsDevice.RenderState.DepthBufferEnable = true;
-                        GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                        GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                        GraphicsDevice.BlendState = BlendState.Opaque;
                         
 
                         //*************************************** DRAW ENEMY SHIPS
@@ -505,7 +505,7 @@ namespace IxriTia
 
                             // **** DEFENDER SHIP SHADOW
 
-                            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                             X2DSpace = defenderShip.position.X * coordinateX2D_M + coordinateX2D_C;
                             Y2DSpace = defenderShip.position.Y * coordinateY2D_M + coordinateY2D_C;
 
@@ -523,7 +523,7 @@ namespace IxriTia
 
                             //************************* EXPLOSION BACKGROUND 3D ********************************************
 
-                            spriteBatch.Begin(SpriteBlendMode.Additive, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
 
                             for (int j = 0; j < psNumParticlesMax; j++)
                             {
@@ -543,7 +543,7 @@ namespace IxriTia
                                         psYB[j] = psYB[j] - psExpansion[j] * 2;
                                         origin.X = particle[j].Width / 2;
                                         origin.Y = particle[j].Height / 2;
-                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                                     }
                                 }
                             }
@@ -551,8 +551,8 @@ namespace IxriTia
                             spriteBatch.End();
 
 
-                            GraphicsDevice.RenderState.DepthBufferEnable = true;
-                            GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                            GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                            GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                             for (int j = grdObjStart; j < grdObjEnd; j++)
@@ -650,7 +650,7 @@ namespace IxriTia
 
                         // With blending off, the panel background is painted opaque black over any
                         // 3D drawn beneath the HUD.
-                        spriteBatch.Begin(SpriteBlendMode.None, SpriteSortMode.Deferred, SaveStateMode.None);
+                        spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Opaque);
                           
                         if (!drawGround)
                         {
@@ -665,7 +665,7 @@ namespace IxriTia
 
 
 
-                        spriteBatch.Begin(SpriteBlendMode.Additive, SpriteSortMode.Deferred, SaveStateMode.None);
+                        spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.Additive);
 
                         if (!drawGround && !lastLevel)
                         {
@@ -688,7 +688,7 @@ namespace IxriTia
                                         psYB[j] = psYB[j] - psExpansion[j] * 2;
                                         origin.X = particle[j].Width / 2;
                                         origin.Y = particle[j].Height / 2;
-                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                        spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                                     }
                                 }
                             }
@@ -771,7 +771,7 @@ namespace IxriTia
                             // The label fades from white toward red as missiles run out. The
                             // integer/float types of missilesRemaining and missilesMaxNum decide
                             // whether the ratio is fractional.
-                            spriteBatch.DrawString(font, "MISSILES  " + GamePublicVariables.missilesRemaining.ToString(), missileDisplay, new Color(255, (byte)(255 * (GamePublicVariables.missilesRemaining / missilesMaxNum[missileOB])), (byte)(255 * (GamePublicVariables.missilesRemaining / missilesMaxNum[missileOB])), 255));
+                            spriteBatch.DrawString(font, "MISSILES  " + GamePublicVariables.missilesRemaining.ToString(), missileDisplay, new Color((byte)255, (byte)(255 * (GamePublicVariables.missilesRemaining / missilesMaxNum[missileOB])), (byte)(255 * (GamePublicVariables.missilesRemaining / missilesMaxNum[missileOB])), (byte)255));
                         }
 
 
@@ -1146,7 +1146,7 @@ namespace IxriTia
 
                         if (fireEffDisplay)
                         {
-                            spriteBatch.DrawString(ScreenFlashMessage, "FIRE EFFICIENCY BONUS", fireEffDraw, new Color(250, 100, 0, fireEffAlphaDraw));
+                            spriteBatch.DrawString(ScreenFlashMessage, "FIRE EFFICIENCY BONUS", fireEffDraw, new Color(250, 100, 0, (int)fireEffAlphaDraw));
                         }
 
 
@@ -1192,7 +1192,7 @@ namespace IxriTia
                         }
                         spriteBatch.End();
 
-                        spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                        spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                         if (percentLevel)
                         {
                             if (missionFailed)
@@ -1249,8 +1249,8 @@ namespace IxriTia
                         spriteBatch.End();
 
 
-                        GraphicsDevice.RenderState.DepthBufferEnable = true;
-                        GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                        GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                        GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                         DrawGameObject(defenderShip);
@@ -1274,7 +1274,7 @@ namespace IxriTia
                 case GameState.StateLoadGame:
                     GraphicsDevice.Clear(Color.Black);
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[1], new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
                     spriteBatch.Draw(splashAILogo, new Rectangle(100, 90, 300, 190), Color.White);
 
@@ -1319,8 +1319,8 @@ namespace IxriTia
                     spriteBatch.End();
 
 
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     // The rotating model on the load screen borrows enemy slot 0 and overwrites
@@ -1338,11 +1338,11 @@ namespace IxriTia
                 case GameState.StateLevelEnd:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[1], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     DrawGameObject(spaceStation);
@@ -1362,7 +1362,7 @@ namespace IxriTia
 
 
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
                     if (LevelOver)
@@ -1424,7 +1424,7 @@ namespace IxriTia
                                     psYB[j] = psYB[j] - psExpansion[j] * 2;
                                     origin.X = particle[j].Width / 2;
                                     origin.Y = particle[j].Height / 2;
-                                    spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                    spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                                 }
                             }
                         }
@@ -1444,7 +1444,7 @@ namespace IxriTia
                 case GameState.StateDeleteGame:
                     GraphicsDevice.Clear(Color.Black);
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[2], new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
                     spriteBatch.Draw(splashAILogo, new Rectangle(100, 90, 300, 190), Color.White);
                     spriteBatch.Draw(deleteFile, new Rectangle(720, 100, 220, 50), new Color(255, 255, 255, 255));
@@ -1503,8 +1503,8 @@ namespace IxriTia
                     spriteBatch.End();
 
 
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     esShipObject[0].position = new Vector3(-900, 0, 0);
@@ -1519,7 +1519,7 @@ namespace IxriTia
 
                 case GameState.StateInterrupted:
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
                     spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 620), new Color(255, 255, 255, 2));
@@ -1553,7 +1553,7 @@ namespace IxriTia
                     {
                         case 0:
                             GraphicsDevice.Clear(Color.Black);
-                            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                             spriteBatch.Draw(menuMainBackground[0], new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                             spriteBatch.Draw(menuMainTitle, new Rectangle(460, 70, 350, 130), Color.White);
@@ -1716,7 +1716,7 @@ namespace IxriTia
                             break;
                         case 1:
                             GraphicsDevice.Clear(Color.Black);
-                            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                             spriteBatch.Draw(menuMainBackground[0], new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                             switch (hBayMode)
@@ -2031,7 +2031,7 @@ namespace IxriTia
                                         gG = (byte)((yrM * ebard) + yrC);
                                     }
 
-                                    spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + (hBayAqYDraw * 45) + 3, (int)ebard, 15), new Color(rR, gG, 0, 255));
+                                    spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + (hBayAqYDraw * 45) + 3, (int)ebard, 15), new Color(rR, gG, (byte)0, (byte)255));
 
 
 
@@ -2101,11 +2101,11 @@ namespace IxriTia
 
 
                                             if (GamePublicVariables.itemOnBoard[hBayAquireMenu, acquireOption]) hbBarY = 456;
-                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, 255));
-                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, (byte)255));
+                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             drawPos = (500 - (Convert.ToString((int)GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption]).Length * 15) / 2);
-                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             ebard = 66f * (GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption] / 100f);
                                             // The repair and sell highlights switch colour at 33
@@ -2127,24 +2127,24 @@ namespace IxriTia
 
 
 
-                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)(ebard), 15), new Color(rR, gG, 0, 255));
+                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)(ebard), 15), new Color(rR, gG, (byte)0, (byte)255));
 
 
 
                                             repairCost = (int)((itemCost[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]] - (itemCost[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]] * (GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption] / 100f))) * 0.3333f);
 
                                             drawPos = (583 - (repairCost.ToString().Length * 15) / 2);
-                                            spriteBatch.DrawString(ListFont, repairCost.ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.DrawString(ListFont, repairCost.ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
                                             break;
 
                                         case 2:  // SELL SECTION
 
                                             if (GamePublicVariables.itemOnBoard[hBayAquireMenu, acquireOption]) hbBarY = 456;
-                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, 255));
-                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, (byte)255));
+                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             drawPos = (500 - (Convert.ToString((int)GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption]).Length * 15) / 2);
-                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             ebard = 66f * (GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption] / 100f);
                                             if (ebard > 33)
@@ -2161,7 +2161,7 @@ namespace IxriTia
                                             }
 
 
-                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)ebard, 15), new Color(rR, gG, 0, 255));
+                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)ebard, 15), new Color(rR, gG, (byte)0, (byte)255));
 
 
 
@@ -2175,14 +2175,14 @@ namespace IxriTia
                                             }
 
                                             drawPos = (583 - (sellValue.ToString().Length * 15) / 2);
-                                            spriteBatch.DrawString(ListFont, sellValue.ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.DrawString(ListFont, sellValue.ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
                                             break;
 
                                         default: // Load Menu
 
                                             if (GamePublicVariables.itemOnBoard[hBayAquireMenu, acquireOption]) hbBarY = 456;
-                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, 255));
-                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.Draw(cyanScreen, new Rectangle(76, 201 + ((aquirePointer - 1) * 45), hbBarY, 43), new Color(aqBarR, aqBarG, aqBarB, (byte)255));
+                                            spriteBatch.DrawString(ListFont, itemName[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]], new Vector2(83, 200 + ((aquirePointer - 1) * 45) + 12), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             ebard = 66f * (GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption] / 100f);
 
@@ -2199,15 +2199,15 @@ namespace IxriTia
                                                 gG = (byte)((yrM * ebard) + yrC);
                                             }
 
-                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)ebard, 15), new Color(rR, gG, 0, 255));
+                                            spriteBatch.Draw(conditionBar, new Rectangle(462, 200 + ((aquirePointer - 1) * 45) + 3, (int)ebard, 15), new Color(rR, gG, (byte)0, (byte)255));
 
                                             drawPos = (500 - (Convert.ToString((int)GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption]).Length * 15) / 2);
-                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                            spriteBatch.DrawString(ListFont, ((int)(GamePublicVariables.itemCondition[hBayAquireMenu, acquireOption])).ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 19), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
 
                                             if (!GamePublicVariables.itemOnBoard[hBayAquireMenu, acquireOption])
                                             {
                                                 drawPos = (583 - (itemWeight[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]].ToString().Length * 15) / 2);
-                                                spriteBatch.DrawString(ListFont, itemWeight[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]].ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, 255));
+                                                spriteBatch.DrawString(ListFont, itemWeight[hBayAquireMenu, GamePublicVariables.itemID[hBayAquireMenu, acquireOption]].ToString(), new Vector2(drawPos, 200 + ((aquirePointer - 1) * 45) + 9), new Color(aqItemR, aqItemG, aqItemB, (byte)255));
                                             }
 
                                             break;
@@ -2335,7 +2335,7 @@ namespace IxriTia
                 case GameState.StateBriefing:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 255));
 
                     if (missionFailed)
@@ -2420,7 +2420,7 @@ namespace IxriTia
                                 psYB[j] = psYB[j] - psExpansion[j] * 2;
                                 origin.X = particle[j].Width / 2;
                                 origin.Y = particle[j].Height / 2;
-                                spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                             }
                         }
                     }
@@ -2428,8 +2428,8 @@ namespace IxriTia
                     spriteBatch.End();
 
 
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
                     if (drawBriefModel && instEnd >= storyLineNum - 4)
                         {
                             for (int j = 0; j < briefModelsToDraw; j++)
@@ -2449,11 +2449,11 @@ namespace IxriTia
                 case GameState.StateGameOver:
                     
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(-100, -200,1545, 1100), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     for (int j = 0; j < 12; j++)
@@ -2465,7 +2465,7 @@ namespace IxriTia
                     }
 
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
 
@@ -2500,11 +2500,11 @@ namespace IxriTia
 
                 case GameState.StateFade:
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[1], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
                     // The display ship flies away 10 units and right 4 per frame while the screen
                     // fades to black over 6 s.
@@ -2513,7 +2513,7 @@ namespace IxriTia
 
                     DrawGameObject(defenderShipDisplay);
                     DrawGameObject(spaceStation);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.DrawString(MenuFont, "RETURNING TO SIRIUS STATION 07", new Vector2(70, 70), Color.Silver);
 
 
@@ -2524,7 +2524,7 @@ namespace IxriTia
                         // fadeOutTimer is floating point, since integer division would hold the
                         // alpha at 0 until the end.
                         fadeOutAlpha = (byte)(255 * (fadeOutTimer / 6000));
-                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, fadeOutAlpha));
+                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (int)fadeOutAlpha));
                         if (musicCuePlaying[0])
                         {
                             // The music fades in step with the picture, from musicFadeVolume to 0
@@ -2604,16 +2604,16 @@ namespace IxriTia
 
                 case GameState.StateFailedFade:
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[1], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     DrawGameObject(WreckDisplay);
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.DrawString(MenuFont, "SHIP BADLY DAMAGED", new Vector2(140, 70), Color.Red);
                     spriteBatch.DrawString(MenuFont, "RETURNING TO SIRIUS STATION 07", new Vector2(70, 110), Color.Red);
 
@@ -2637,7 +2637,7 @@ namespace IxriTia
                                 psYB[j] = psYB[j] - psExpansion[j] * 2;
                                 origin.X = particle[j].Width / 2;
                                 origin.Y = particle[j].Height / 2;
-                                spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], 255), 0, origin, SpriteEffects.None, 1);
+                                spriteBatch.Draw(particle[j], new Rectangle((int)psXL[j], (int)psYT[j], (int)psXR[j], (int)psYB[j]), null, new Color(psRed[j], psGreen[j], psBlue[j], (byte)255), 0, origin, SpriteEffects.None, 1);
                             }
                         }
                     }
@@ -2651,7 +2651,7 @@ namespace IxriTia
                     if (fadeOutTimer < 7000)
                     {
                         fadeOutAlpha = (byte)(255 * (fadeOutTimer / 7000));
-                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, fadeOutAlpha));
+                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (int)fadeOutAlpha));
                     }
                     else // Show Level End Options
                     {
@@ -2734,15 +2734,15 @@ namespace IxriTia
                 case GameState.StateMidwave:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     spriteBatch.End();
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
                     DrawGameObject(defenderShipDisplay);
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.DrawString(MenuFont, "PREPARE TO ENGAGE ENEMY", new Vector2(70, 70), Color.Red);
 
 
@@ -2750,7 +2750,7 @@ namespace IxriTia
                     if (fadeOutTimer < 6000)
                     {
                         fadeOutAlpha = (byte)(255 * (fadeOutTimer / 6000));
-                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, fadeOutAlpha));
+                        spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, (int)fadeOutAlpha));
                     }
                     else // Show Level End Options
                     {
@@ -2801,7 +2801,7 @@ namespace IxriTia
                 case GameState.StateOptions:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
 
 
@@ -2936,7 +2936,7 @@ namespace IxriTia
                 case GameState.StateUnlockedLevel:
                     GraphicsDevice.Clear(Color.Black);
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[1], new Rectangle(0, 0, 1280, 720), Color.White);
                     spriteBatch.Draw(unlocked, new Rectangle(490, 90, 300, 30), Color.White);
 
@@ -3002,7 +3002,7 @@ namespace IxriTia
                 case GameState.StateInstructions:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                     switch (instrMode)
                     {
@@ -3086,8 +3086,8 @@ namespace IxriTia
 
 
 
-                            GraphicsDevice.RenderState.DepthBufferEnable = true;
-                            GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                            GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                            GraphicsDevice.BlendState = BlendState.Opaque;
                             for (int j = 0; j < 12; j++)
                             {
                                 if (displayShipObject[j].alive)
@@ -3097,7 +3097,7 @@ namespace IxriTia
                             }
 
 
-                            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
 
@@ -3139,7 +3139,7 @@ namespace IxriTia
                 case GameState.StateInstructionText:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
                     switch (instrModeText)
                     {
@@ -3211,14 +3211,14 @@ namespace IxriTia
 
                    
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
 
                     spriteBatch.End();
 
 
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     DrawGameObject(planet);
@@ -3231,7 +3231,7 @@ namespace IxriTia
                     }
 
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
 
@@ -3259,14 +3259,14 @@ namespace IxriTia
                 case GameState.StateTrialMode:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
 
                     spriteBatch.End();
 
 
-                    GraphicsDevice.RenderState.DepthBufferEnable = true;
-                    GraphicsDevice.RenderState.AlphaBlendEnable = false;
+                    GraphicsDevice.DepthStencilState = DepthStencilState.Default;
+                    GraphicsDevice.BlendState = BlendState.Opaque;
 
 
                     DrawGameObject(planet);
@@ -3279,7 +3279,7 @@ namespace IxriTia
                     }
 
 
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
 
@@ -3330,7 +3330,7 @@ namespace IxriTia
                 case GameState.StateLoadSetUp:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     // The wait message shows only once a storage device has been chosen.
                     if (GamePublicVariables.storageDevice != null)
@@ -3347,7 +3347,7 @@ namespace IxriTia
                 case GameState.StateShowSplashScreen:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
 
                     if (splashSoloShow)
@@ -3379,7 +3379,7 @@ namespace IxriTia
                 case GameState.StateSuspendGame:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(splashScreenResume, new Rectangle(290, 100, 700, 450), new Color(255, 255, 255, 255));
                     spriteBatch.DrawString(MenuFont, "Return To Game", new Vector2(555, 610), Color.Cyan);
                     spriteBatch.Draw(aButton, new Rectangle(508, 620, 20, 20), new Color(255, 255, 255, 255));
@@ -3392,7 +3392,7 @@ namespace IxriTia
                 case GameState.StateForceStorageSelection:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(splashScreenResume, new Rectangle(290, 100, 700, 450), new Color(255, 255, 255, 255));
                     spriteBatch.DrawString(MenuFont, "Please Select a Storage Device", new Vector2(440, 580), Color.Cyan);
                     
@@ -3404,7 +3404,7 @@ namespace IxriTia
                 case GameState.StateStorageDeviceDisconnected:
 
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(menuMainBackground[0], new Rectangle(25, 15, 1245, 720), new Color(255, 255, 255, 255));
                     instLineCounter = -1;
                     for (int i = instStart; i < instEnd; i++)
@@ -3420,7 +3420,7 @@ namespace IxriTia
 
                 case GameState.StateExitGame:
                     GraphicsDevice.Clear(Color.Black);
-                    spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+                    spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
                     spriteBatch.Draw(blackScreen, new Rectangle(0, 0, 1280, 720), new Color(255, 255, 255, 5));
                     spriteBatch.Draw(exitConfirm, new Rectangle(240, 200, 790, 330), new Color(255, 255, 255, 255));
                     spriteBatch.DrawString(ListFont, "Really Quit Game?", new Vector2(345, 390), Color.Cyan);

@@ -977,13 +977,6 @@ namespace IxriTia
         public static extern uint MessageBox(IntPtr hWnd, string text, string caption, uint type);
 
         /// <summary>
-        /// Static, so every part of the game shares one generator rather than each owner creating
-        /// its own. Instances created close together can start from the same seed and repeat the
-        /// same sequence, so draws should come from this one object.
-        /// </summary>
-        private static Random random;
-
-        /// <summary>
         /// Exposes the batch so other classes can draw with the same SpriteBatch. Only one
         /// Begin/End pair can be open on a batch at a time, so callers must draw inside the span
         /// the game has opened, not open their own.
