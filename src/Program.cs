@@ -7,6 +7,7 @@ namespace IxriTia
             // The using block disposes the game and its graphics resources once Run returns.
             using (Game1 game = new Game1())
             {
+                game.Components.Add(new VirtualGamePad(game));
                 game.Run();
             }
         }
