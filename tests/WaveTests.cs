@@ -1,0 +1,151 @@
+using System;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace IxriTia.Tests
+{
+    public class WaveTests
+    {
+        /// <summary>
+        /// Enters a level the way a launch does: LevelOver set with the counters on the level
+        /// before, as the trial and a loaded game leave them.
+        /// </summary>
+        private static void Launch(GameHarness h, int level)
+        {
+            h.Call("NewGameInitialState");
+            GamePublicVariables.currentLevel = level - 1;
+            GamePublicVariables.esWaveCurrentInGame = 2 * level - 1;
+            h.Put("LevelOver", true);
+            h.Put("currentState", Game1.GameState.StateGamePlaying);
+        }
+
+        /// <summary>
+        /// Runs the game until the wave flies (the mid-wave screen ends in Draw), then flies it for
+        /// the given time with an unbreakable hull; returns whether any enemy shot was fired.
+        /// </summary>
+        private static bool Fly(GameHarness h, double seconds, Action<int> eachFrame = null)
+        {
+            for (int i = 0; i < 600 && h.State != Game1.GameState.StateGamePlaying; i++)
+            {
+                h.Frames(1);
+            }
+            Assert.Equal(Game1.GameState.StateGamePlaying, h.State);
+            bool fired = false;
+            int frames = (int)(seconds * 60);
+            for (int f = 0; f < frames; f++)
+            {
+                GamePublicVariables.hullRemaining = 100000;
+                h.Frames(1, false);
+                GameObject[,] shots = h.Get<GameObject[,]>("esFireObject");
+                int n = h.Get<int>("esNumberInCombo");
+                for (int s = 0; s < n; s++)
+                {
+                    for (int k = 0; k < 50; k++)
+                    {
+                        fired |= shots[s, k] != null && shots[s, k].alive;
+                    }
+                }
+                eachFrame?.Invoke(f);
+            }
+            return fired;
+        }
+
+        private static void EndWave(GameHarness h)
+        {
+            GameObject[] ships = h.Get<GameObject[]>("esShipObject");
+            for (int s = 0; s < h.Get<int>("esNumberInCombo"); s++)
+            {
+                ships[s].alive = false;
+            }
+            h.Put("timedLevel", false);
+            h.Frames(2, false);
+        }
+
+        [Fact]
+        public void EveryWaveOfEveryLevelFliesWithShipsMovingAndFiring()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                for (int level = 0; level < 29; level++)
+                {
+                    Launch(h, level);
+                    bool fired = false;
+                    for (int w = 0; w < 2; w++)
+                    {
+                        h.Frames(1, false);
+                        Assert.Equal(2 * level + w, GamePublicVariables.esWaveCurrentInGame);
+                        int n = h.Get<int>("esNumberInCombo");
+                        GameObject[] ships = h.Get<GameObject[]>("esShipObject");
+                        Assert.InRange(n, 1, 20);
+                        Vector3[] start = new Vector3[n];
+                        for (int s = 0; s < n; s++)
+                        {
+                            Assert.True(ships[s].alive && ships[s].model != null, "level " + level + " wave " + w + " slot " + s);
+                            start[s] = ships[s].position;
+                        }
+                        fired |= Fly(h, 5);
+                        bool moved = false;
+                        for (int s = 0; s < n; s++)
+                        {
+                            moved |= ships[s].position != start[s];
+                        }
+                        Assert.True(moved, "level " + level + " wave " + w);
+                        if (w == 0)
+                        {
+                            EndWave(h);
+                        }
+                    }
+                    Assert.True(fired, "level " + level);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheDefenceGridTurnsAndHoldsTheShip()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                Launch(h, 22);
+                h.Frames(1, false);
+                Fly(h, 0.1);
+                EndWave(h);
+                h.Frames(1, false);
+                Assert.Equal(45, GamePublicVariables.esWaveCurrentInGame);
+                Assert.True(h.Get<bool[]>("levelBoss")[45]);
+                GameObject hub = h.Get<GameObject[]>("esShipObject")[0];
+                Vector3 turn = hub.rotation;
+                bool held = false;
+                Fly(h, 28, f => held |= h.Get<bool>("dsHeld"));
+                Assert.NotEqual(turn, hub.rotation);
+                Assert.True(held);
+            }
+        }
+
+        [Fact]
+        public void TheFinalBossFliesInAndItsRingsFire()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                Launch(h, 28);
+                h.Frames(1, false);
+                Fly(h, 0.1);
+                EndWave(h);
+                h.Frames(1, false);
+                Assert.Equal(57, GamePublicVariables.esWaveCurrentInGame);
+                GameObject[] ships = h.Get<GameObject[]>("esShipObject");
+                Assert.True(ships[2].position.Z < 0);
+                bool ringsFired = false;
+                Fly(h, 12, f =>
+                {
+                    GameObject[,] shots = h.Get<GameObject[,]>("esFireObject");
+                    for (int k = 0; k < 50; k++)
+                    {
+                        ringsFired |= shots[10, k] != null && shots[10, k].alive;
+                    }
+                });
+                Assert.True(h.Get<bool>("eBossSet"));
+                Assert.True(ringsFired);
+            }
+        }
+    }
+}
