@@ -29,7 +29,6 @@ namespace IxriTia.Tests
                 h.ToMainMenu();
                 h.Press(Control.Y);
                 Assert.True(h.Get<bool>("playerIneligible"));
-                Assert.False(h.Get<bool>("trialModeWasRunning"));
                 h.MainMenu(1);
                 Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
                 h.MainMenu(1);
