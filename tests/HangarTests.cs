@@ -22,5 +22,21 @@ namespace IxriTia.Tests
                 Assert.Equal(0, GamePublicVariables.itemID[1, 0]);
             }
         }
+
+        [Fact]
+        public void TheHangarBriefingReadsTheMissionPages()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                h.ToMainMenu();
+                h.MainMenu(0);
+                h.Press(Control.DPadDown);
+                h.Press(Control.A);
+                Assert.Equal(Game1.GameState.StateBriefing, h.State);
+                Assert.Equal("MISSION 1: REGULUS", h.Get<string[]>("briefingLine")[0]);
+                h.Press(Control.A);
+                Assert.Equal("MISSION 1: REGULUS (continued)", h.Get<string[]>("briefingLine")[0]);
+            }
+        }
     }
 }
