@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Loader;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.GamerServices;
@@ -37,6 +38,7 @@ namespace IxriTia.Tests
             // MonoGame leaves its sound system marked as started after a Game is disposed.
             typeof(SoundEffect).GetField("_systemState", Any).SetValue(null, 0);
             Guide.SimulateTrialMode = !bought;
+            ResetPublicVariables();
             Game = new Game1();
             Pad = new VirtualGamePad(Game);
             Game.Components.Add(Pad);
@@ -44,6 +46,22 @@ namespace IxriTia.Tests
             platform = typeof(Game).GetField("Platform", Any).GetValue(Game);
             pumpEvents = platform.GetType().GetMethod("SdlRunLoop", Any);
             Frames(2);
+        }
+
+        /// <summary>
+        /// Gives GamePublicVariables the values a new process starts with, read from a second copy
+        /// of the game's assembly, so that no test sees what an earlier one left there.
+        /// </summary>
+        private static void ResetPublicVariables()
+        {
+            AssemblyLoadContext context = new AssemblyLoadContext(null, true);
+            Type fresh = context.LoadFromAssemblyPath(typeof(GamePublicVariables).Assembly.Location).GetType(typeof(GamePublicVariables).FullName);
+            foreach (FieldInfo field in typeof(GamePublicVariables).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                object value = fresh.GetField(field.Name).GetValue(null);
+                field.SetValue(null, value is Array array ? array.Clone() : field.FieldType.IsInstanceOfType(value) ? value : null);
+            }
+            context.Unload();
         }
 
         public string SaveFolder
