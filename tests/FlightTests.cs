@@ -34,7 +34,7 @@ namespace IxriTia.Tests
         }
 
         [Fact]
-        public void StartPausesTheFlightAndAResumesIt()
+        public void StartPausesTheFlightAResumesItAndBLeavesForTheMainMenu()
         {
             using (GameHarness h = new GameHarness())
             {
@@ -43,6 +43,9 @@ namespace IxriTia.Tests
                 Assert.Equal(Game1.GameState.StateInterrupted, h.State);
                 h.Press(Control.A);
                 Assert.Equal(Game1.GameState.StateGamePlaying, h.State);
+                h.Press(Control.Start);
+                h.Press(Control.B);
+                Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
             }
         }
 
@@ -88,6 +91,70 @@ namespace IxriTia.Tests
                 Assert.Equal(Game1.GameState.StateLevelEnd, h.State);
                 h.Press(Control.A);
                 Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
+            }
+        }
+
+        [Fact]
+        public void MissileTargetsAreTheLiveShipsOnScreenFromTheTopOfTheScreenDown()
+        {
+            using (GameHarness h = new GameHarness())
+            {
+                StartTrialFlight(h);
+                GameObject[] ships = h.Get<GameObject[]>("esShipObject");
+                bool[] crashing = h.Get<bool[]>("esIsCrashing");
+                float[] ys = { 100, -200, 300, 0, 50, 0 };
+                for (int s = 0; s < 6; s++)
+                {
+                    ships[s].alive = s != 4;
+                    ships[s].position = new Microsoft.Xna.Framework.Vector3(s == 3 ? 2000 : 0, ys[s], 0);
+                    crashing[s] = s == 2;
+                }
+                h.Put("esNumberInCombo", 6);
+                h.Call("SortTargets");
+                Assert.Equal(3, h.Get<int>("esStillAlive"));
+                int[] expected = h.Get<float>("coordinateY2D_M") < 0 ? new[] { 0, 5, 1 } : new[] { 1, 5, 0 };
+                Assert.Equal(expected, h.Get<int[]>("esSortPos")[0..3]);
+            }
+        }
+
+        [Fact]
+        public void EnemyFireIsTakenByTheShieldThenTheHullAndADecoyTakesItAll()
+        {
+            using (GameHarness h = new GameHarness())
+            {
+                StartTrialFlight(h);
+                GameObject ship = h.Get<GameObject>("defenderShip");
+                GameObject shot = h.Get<GameObject[,]>("esFireObject")[0, 0];
+                GameObject decoy = h.Get<GameObject[]>("bigMissile")[0];
+                h.Get<bool[]>("esCanFire")[0] = true;
+                h.Get<int[]>("esMaxNumFireObjects")[0] = 1;
+                h.Get<int[]>("esDamageInf")[0] = 20;
+                void Hit(bool shieldOn, float shield)
+                {
+                    h.Put("dsShieldOn", shieldOn);
+                    GamePublicVariables.shieldRemaining = shield;
+                    GamePublicVariables.hullRemaining = 1000;
+                    shot.alive = true;
+                    shot.position = ship.position;
+                    h.Call("EnemyShipFireCollisionCheck", 1, 16.0);
+                    Assert.False(shot.alive);
+                }
+                Hit(true, 100);
+                Assert.Equal(new[] { 80f, 1000f }, new[] { GamePublicVariables.shieldRemaining, GamePublicVariables.hullRemaining });
+                Hit(true, 5);
+                Assert.Equal(new[] { 0f, 980f }, new[] { GamePublicVariables.shieldRemaining, GamePublicVariables.hullRemaining });
+                Assert.True(h.Get<bool>("shieldDown"));
+                Assert.False(h.Get<bool>("dsShieldOn"));
+                Hit(false, 0);
+                Assert.Equal(980f, GamePublicVariables.hullRemaining);
+
+                decoy.model = ship.model;
+                decoy.position = ship.position;
+                h.Put("dsDecoyActive", true);
+                h.Put("proximaDamageCount", 0f);
+                Hit(false, 0);
+                Assert.Equal(1000f, GamePublicVariables.hullRemaining);
+                Assert.Equal(20f, h.Get<float>("proximaDamageCount"));
             }
         }
     }

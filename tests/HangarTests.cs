@@ -81,6 +81,21 @@ namespace IxriTia.Tests
         }
 
         [Fact]
+        public void TheFirstVisitsMenuSkipsToMainMenuWhichLeavesTheHangar()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                h.ToMainMenu();
+                h.MainMenu(0);
+                h.Press(Control.DPadDown);
+                h.Press(Control.DPadDown);
+                Assert.Equal(5, h.Get<int>("hBayMode"));
+                h.Press(Control.A);
+                Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
+            }
+        }
+
+        [Fact]
         public void RepairRestoresAWornWeaponForAThirdOfItsLostValue()
         {
             using (GameHarness h = Hangar(1200))

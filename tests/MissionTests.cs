@@ -25,13 +25,21 @@ namespace IxriTia.Tests
             h.Press(Control.A);
             h.Press(Control.B);
             GamePublicVariables.currentLevel = currentLevel;
+            Play(h);
+            h.Seconds(6.5);
+            return h;
+        }
+
+        /// <summary>
+        /// From PURCHASE in the hangar's top menu down to PLAY, and A.
+        /// </summary>
+        private static void Play(GameHarness h)
+        {
             for (int i = 0; i < 4; i++)
             {
                 h.Press(Control.DPadDown);
             }
             h.Press(Control.A);
-            h.Seconds(6.5);
-            return h;
         }
 
         private static string[] Saves(GameHarness h)
@@ -83,11 +91,7 @@ namespace IxriTia.Tests
                 h.ToMainMenu();
                 h.MainMenu(0);
                 h.Press(Control.B);
-                for (int i = 0; i < 4; i++)
-                {
-                    h.Press(Control.DPadDown);
-                }
-                h.Press(Control.A);
+                Play(h);
                 Assert.Equal(Game1.GameState.StateHangerBay, h.State);
                 Assert.True(h.Get<bool>("nothingOB"));
             }
@@ -175,11 +179,7 @@ namespace IxriTia.Tests
                 h.Press(Control.DPadLeft);
                 h.Press(Control.A);
                 h.Press(Control.B);
-                for (int i = 0; i < 4; i++)
-                {
-                    h.Press(Control.DPadDown);
-                }
-                h.Press(Control.A);
+                Play(h);
                 h.Seconds(6.5);
                 Assert.Equal(Game1.GameState.StateGamePlaying, h.State);
                 Assert.Equal(2, GamePublicVariables.currentLevel);

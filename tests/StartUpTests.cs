@@ -1,4 +1,5 @@
 using System.IO;
+using System.Xml.Serialization;
 using IxriTia;
 using Xunit;
 using static IxriTia.VirtualGamePad;
@@ -34,6 +35,26 @@ namespace IxriTia.Tests
                 Assert.Equal("This is the trial of the game.", h.Get<string[]>("trialLine")[0]);
                 h.Press(Control.A);
                 Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
+            }
+        }
+
+        [Fact]
+        public void ASavedSetUpIsReadAtStart()
+        {
+            SaveGames.SetUpData saved = new SaveGames.SetUpData { difficulty = 3, sfxVolume = 0.5f, musicVolume = 0.5f, voiceVolume = 0.5f, drawStarField = true };
+            using (GameHarness h = new GameHarness(beforeStart: folder =>
+            {
+                Directory.CreateDirectory(folder);
+                using (FileStream stream = File.Create(Path.Combine(folder, "SETUP")))
+                {
+                    new XmlSerializer(typeof(SaveGames.SetUpData)).Serialize(stream, saved);
+                }
+            }))
+            {
+                h.ToMainMenu();
+                Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
+                Assert.Equal(3, GamePublicVariables.difficulty);
+                Assert.True(GamePublicVariables.drawHBAllShips);
             }
         }
     }

@@ -147,5 +147,88 @@ namespace IxriTia.Tests
                 Assert.True(ringsFired);
             }
         }
+
+        /// <summary>
+        /// Runs the wave-end check on a flying wave of two ships, ship 1 a gravity well; the
+        /// time is up at 10 s.
+        /// </summary>
+        private static bool WaveOver(GameHarness h, bool timed, int timer, bool shipAlive, bool ground = false)
+        {
+            GameObject[] ships = h.Get<GameObject[]>("esShipObject");
+            ships[0].alive = shipAlive;
+            ships[1].alive = true;
+            h.Get<bool[]>("esIsGravityWell")[0] = false;
+            h.Get<bool[]>("esIsGravityWell")[1] = true;
+            h.Put("timedLevel", timed);
+            h.Put("timedLevelDuration", 10000);
+            h.Put("timedLevelTimer", timer);
+            h.Put("elapsedTime", 16);
+            h.Put("drawGround", ground);
+            h.Put("esWaveOver", false);
+            h.Put("missionFailed", false);
+            h.Call("esCheckIfLevelOver", 2);
+            return h.Get<bool>("esWaveOver");
+        }
+
+        [Fact]
+        public void AWaveEndsWhenOnlyGravityWellsAreLeftOrWhenItsTimeIsUp()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                Launch(h, 4);
+                h.Frames(1, false);
+                h.Put("percentLevel", false);
+                h.Put("destroyLevel", false);
+                h.Put("bonusWave", false);
+                Assert.False(WaveOver(h, false, 0, true));
+                Assert.True(WaveOver(h, false, 0, false));
+                Assert.False(WaveOver(h, true, 5000, false));
+                Assert.False(WaveOver(h, true, 20000, true));
+                Assert.True(WaveOver(h, true, 20000, false));
+                Assert.True(WaveOver(h, true, 20000, true, ground: true));
+                Assert.True(WaveOver(h, true, 80000, true));
+            }
+        }
+
+        [Fact]
+        public void ATimedWaveFailsOnTooManySurvivorsOrTooFewKillsAndPaysItsBonus()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                Launch(h, 4);
+                h.Frames(1, false);
+                h.Put("destroyLevel", false);
+                h.Put("bonusWave", false);
+                h.Put("percentLevel", true);
+                h.Put("percentToSurvive", 25);
+                h.Put("esPercentSurvived", 30f);
+                WaveOver(h, true, 20000, false);
+                Assert.True(h.Get<bool>("missionFailed"));
+                h.Put("esPercentSurvived", 25f);
+                WaveOver(h, true, 20000, false);
+                Assert.False(h.Get<bool>("missionFailed"));
+
+                h.Put("percentLevel", false);
+                h.Put("destroyLevel", true);
+                h.Put("esNumberToDestroy", 5);
+                h.Put("esNumberDestroyed", 4);
+                WaveOver(h, true, 20000, true);
+                Assert.True(h.Get<bool>("missionFailed"));
+                h.Put("esNumberDestroyed", 5);
+                WaveOver(h, true, 20000, true);
+                Assert.False(h.Get<bool>("missionFailed"));
+
+                h.Put("destroyLevel", false);
+                h.Put("bonusWave", true);
+                GamePublicVariables.esWaveCurrentInGame = 12;
+                GamePublicVariables.credit = 0;
+                h.Put("esPercentSurvived", 9f);
+                WaveOver(h, true, 20000, false);
+                Assert.Equal(0, GamePublicVariables.credit);
+                h.Put("esPercentSurvived", 8f);
+                WaveOver(h, true, 20000, false);
+                Assert.Equal(800, GamePublicVariables.credit);
+            }
+        }
     }
 }
