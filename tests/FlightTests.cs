@@ -73,13 +73,7 @@ namespace IxriTia.Tests
                 StartTrialFlight(h);
                 for (int wave = 0; wave < 2; wave++)
                 {
-                    GameObject[] ships = h.Get<GameObject[]>("esShipObject");
-                    for (int s = 0; s < h.Get<int>("esNumberInCombo"); s++)
-                    {
-                        ships[s].alive = false;
-                    }
-                    h.Put("timedLevel", false);
-                    h.Frames(3);
+                    h.EndWave();
                     if (wave == 0)
                     {
                         Assert.Equal(Game1.GameState.StateMidwave, h.State);

@@ -131,6 +131,21 @@ namespace IxriTia.Tests
             Press(VirtualGamePad.Control.A);
         }
 
+        /// <summary>
+        /// Kills every ship of the flying wave and stops its clock, then runs two frames, in which
+        /// the game's own check ends the wave.
+        /// </summary>
+        public void EndWave(bool drawing = true)
+        {
+            GameObject[] ships = Get<GameObject[]>("esShipObject");
+            for (int s = 0; s < Get<int>("esNumberInCombo"); s++)
+            {
+                ships[s].alive = false;
+            }
+            Put("timedLevel", false);
+            Frames(2, drawing);
+        }
+
         public T Get<T>(string field)
         {
             return (T)Field(field).GetValue(Game);

@@ -58,13 +58,7 @@ namespace IxriTia.Tests
                 {
                     h.Frames(1);
                 }
-                GameObject[] ships = h.Get<GameObject[]>("esShipObject");
-                for (int s = 0; s < h.Get<int>("esNumberInCombo"); s++)
-                {
-                    ships[s].alive = false;
-                }
-                h.Put("timedLevel", false);
-                h.Frames(3);
+                h.EndWave();
             }
             Assert.Equal(Game1.GameState.StateFade, h.State);
             h.Seconds(7);

@@ -50,17 +50,6 @@ namespace IxriTia.Tests
             return fired;
         }
 
-        private static void EndWave(GameHarness h)
-        {
-            GameObject[] ships = h.Get<GameObject[]>("esShipObject");
-            for (int s = 0; s < h.Get<int>("esNumberInCombo"); s++)
-            {
-                ships[s].alive = false;
-            }
-            h.Put("timedLevel", false);
-            h.Frames(2, false);
-        }
-
         [Fact]
         public void EveryWaveOfEveryLevelFliesWithShipsMovingAndFiring()
         {
@@ -92,7 +81,7 @@ namespace IxriTia.Tests
                         Assert.True(moved, "level " + level + " wave " + w);
                         if (w == 0)
                         {
-                            EndWave(h);
+                            h.EndWave(false);
                         }
                     }
                     Assert.True(fired, "level " + level);
@@ -108,7 +97,7 @@ namespace IxriTia.Tests
                 Launch(h, 22);
                 h.Frames(1, false);
                 Fly(h, 0.1);
-                EndWave(h);
+                h.EndWave(false);
                 h.Frames(1, false);
                 Assert.Equal(45, GamePublicVariables.esWaveCurrentInGame);
                 Assert.True(h.Get<bool[]>("levelBoss")[45]);
@@ -129,7 +118,7 @@ namespace IxriTia.Tests
                 Launch(h, 28);
                 h.Frames(1, false);
                 Fly(h, 0.1);
-                EndWave(h);
+                h.EndWave(false);
                 h.Frames(1, false);
                 Assert.Equal(57, GamePublicVariables.esWaveCurrentInGame);
                 GameObject[] ships = h.Get<GameObject[]>("esShipObject");
