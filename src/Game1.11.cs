@@ -433,13 +433,11 @@ namespace IxriTia {
                 // At a difficulty of 1.3, 20 × 1.3 = 26 hits.
                 esHitsToDestroy[eShipCounter] = (int)(20 * difficultyInGame);
                 esDamageInf[eShipCounter] = (int)(14 * difficultyInGame);
-                // Unlike the other types, the ratio is cast to int before it is multiplied, so it
-                // drops to a whole number first. With dScale 3 and scale 2, the ratio 1.5 becomes
-                // 1, giving a score of 80. Any dScale smaller than scale gives a score of 0.
-                esDestroyScore[eShipCounter] = 80 * (int)(dScale / scale);
-                // The same whole-number truncation applies to the credit: dScale 3 with scale 2
-                // gives 130, and dScale below scale gives 0.
-                esCredit[eShipCounter] = 130 * (int)(dScale / scale);
+                // As in the other types, the ratio stays fractional and is truncated only after
+                // the multiply. With dScale 3 and scale 2, the score is 120.
+                esDestroyScore[eShipCounter] = (int)(80 * (dScale / scale));
+                // The credit is worked out the same way: dScale 3 with scale 2 gives 195.
+                esCredit[eShipCounter] = (int)(130 * (dScale / scale));
 
                 esXIncrement[eShipCounter] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax);
                 esYIncrement[eShipCounter] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);

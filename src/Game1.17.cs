@@ -380,14 +380,17 @@ namespace IxriTia
                         GamePublicVariables.itemOnBoard[menuOpt, i] = GamePublicVariables.itemOnBoard[menuOpt, j];
                         GamePublicVariables.itemOnBoard[menuOpt, j] = tempBool;
 
-                        // weapon slot positions
-                        temp = wepSlotArray[i];
-                        wepSlotArray[i] = wepSlotArray[j];
-                        wepSlotArray[j] = temp;
+                        // weapon slot positions, which follow the weapon list (category 1) only
+                        if (menuOpt == 1)
+                        {
+                            temp = wepSlotArray[i];
+                            wepSlotArray[i] = wepSlotArray[j];
+                            wepSlotArray[j] = temp;
 
-                        temp = wepSlotArrayCopy[i];
-                        wepSlotArrayCopy[i] = wepSlotArrayCopy[j];
-                        wepSlotArrayCopy[j] = temp;
+                            temp = wepSlotArrayCopy[i];
+                            wepSlotArrayCopy[i] = wepSlotArrayCopy[j];
+                            wepSlotArrayCopy[j] = temp;
+                        }
 
                         // item just purchased
 

@@ -2966,13 +2966,12 @@ namespace IxriTia
                     drawPos = 1080 - ((GamePublicVariables.fireCounter.ToString()).Length * 4) / 2;
                     spriteBatch.DrawString(MenuFont, (GamePublicVariables.fireCounter.ToString()).ToString(), new Vector2(drawPos, 500), Color.Cyan);
 
-                    // Forces fireCounter to at least 1 before dividing, so a mission with no shots
-                    // shows 0 % efficiency instead of dividing by zero. This writes the shared
-                    // counter, not a local copy.
-                    if (GamePublicVariables.fireCounter <= 0f) GamePublicVariables.fireCounter = 1f;
+                    // Divides by at least 1 shot, so a mission with no shots shows 0 % efficiency
+                    // instead of dividing by zero. A local copy keeps the shared counter as it is.
+                    float shotsFired = GamePublicVariables.fireCounter; if (shotsFired <= 0f) shotsFired = 1f;
                     // Efficiency is hits on enemies over shots fired, as a percentage. With 45
                     // hits from 60 shots it shows "75.00 %".
-                    float cv = ((float)esHitsAccumulator / (float)GamePublicVariables.fireCounter) * 100;
+                    float cv = ((float)esHitsAccumulator / shotsFired) * 100;
 
                     spriteBatch.DrawString(MenuFont, "YOUR FIRE EFFICIENCY", new Vector2(530, 550), Color.Cyan);
                     drawPos = 1080 - ((cv.ToString("F2")).Length * 4) / 2;

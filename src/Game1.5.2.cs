@@ -43,10 +43,9 @@ namespace IxriTia
                 // Few hits are needed, for example (int)(6 * 1.5) = 9.
                 esHitsToDestroy[i] = (int)(6 * difficultyInGame);
                 esDamageInf[i] = (int)(5 * difficultyInGame);
-                // Here the ratio is truncated before the multiply. dScale 3 and scale 2 give 50 *
-                // 1 = 50, and any ratio below 1 gives 0.
-                esDestroyScore[i] = 0050 * (int)(dScale / scale);
-                esCredit[i] = 0050 * (int)(dScale / scale);
+                // The ratio is truncated only after the multiply. dScale 3 and scale 2 give 75.
+                esDestroyScore[i] = (int)(0050 * (dScale / scale));
+                esCredit[i] = (int)(0050 * (dScale / scale));
                 esXIncrement[i] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax); 
                 esYIncrement[i] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax); 
                 esSpeedXRef[i] = esXIncrement[i];

@@ -835,11 +835,11 @@ namespace IxriTia
                     else
                     {
                         // X steering accelerates toward the target's X. Adjustments only happen
-                        // while speed is below the maximum, and the cap below clamps any
-                        // overshoot.
+                        // while speed toward the target is below the maximum, and the cap below
+                        // clamps rightward speed to it.
                         if (bigMissile[counter].position.X > esShipObject[missileTargetNext[counter]].position.X)
                         {
-                            if (bigMissileMotionX[counter] < bigMissileVelocityMax[missileOB])
+                            if (bigMissileMotionX[counter] > -bigMissileVelocityMax[missileOB])
                             {
                                 bigMissileMotionX[counter] -= bigMissileAcceleration[missileOB];
                             }
@@ -868,7 +868,7 @@ namespace IxriTia
                         // Y steering works the same way, limited by the turn maximum.
                         if (bigMissile[counter].position.Y > esShipObject[missileTargetNext[counter]].position.Y)
                         {
-                            if (bigMissileMotionY[counter] < bigMissileTurnMax[missileOB])
+                            if (bigMissileMotionY[counter] > -bigMissileTurnMax[missileOB])
                             {
                                 bigMissileMotionY[counter] -= bigMissileTurnRate[missileOB];
                             }

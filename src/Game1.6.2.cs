@@ -40,10 +40,10 @@ namespace IxriTia
                 esHitsReceived[i] = 0;
                 esHitsToDestroy[i] = (int)(99999 * difficultyInGame);
                 esDamageInf[i] = (int)(1 * difficultyInGame);
-                // The ratio is truncated first. For example, dScale 5 and scale 2 give 200 * 2 =
-                // 400, not 500.
-                esDestroyScore[i] = 200 * (int)(dScale / scale);
-                esCredit[i] = 200 * (int)(dScale / scale);
+                // The ratio is truncated only after the multiply. For example, dScale 5 and scale
+                // 2 give 500.
+                esDestroyScore[i] = (int)(200 * (dScale / scale));
+                esCredit[i] = (int)(200 * (dScale / scale));
                 esXIncrement[i] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax); 
                 esYIncrement[i] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[i] = esXIncrement[i];

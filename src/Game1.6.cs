@@ -700,10 +700,10 @@ namespace IxriTia
                 esHitsReceived[i] = 0;
                 esHitsToDestroy[i] = (int)(45 * difficultyInGame);
                 esDamageInf[i] = (int)(6 * difficultyInGame);
-                // Here the ratio is truncated to int before the multiply, unlike OMEGA. A scale
-                // larger than dScale therefore gives zero score and credit, and 1.5 counts as 1.
-                esDestroyScore[i] = 200 * (int)(dScale / scale);
-                esCredit[i] = 210 * (int)(dScale / scale);
+                // As for OMEGA, the ratio is truncated only after the multiply, so a ratio of 1.5
+                // counts as 1.5.
+                esDestroyScore[i] = (int)(200 * (dScale / scale));
+                esCredit[i] = (int)(210 * (dScale / scale));
                 esXIncrement[i] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax);
                 esYIncrement[i] = ySpeed * RandomBetweenFloat(rnfYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[i] = esXIncrement[i];
@@ -780,10 +780,10 @@ namespace IxriTia
                 esHitsReceived[i] = 0;
                 esHitsToDestroy[i] = (int)(20 * difficultyInGame);
                 esDamageInf[i] = (int)(14 * difficultyInGame);
-                // The ratio is truncated before the multiply here too. Example: dScale 3 and scale
-                // 2 give score 80 and credit 130.
-                esDestroyScore[i] = 80 * (int)(dScale / scale);
-                esCredit[i] = 130 * (int)(dScale / scale);
+                // The ratio is truncated only after the multiply here too. Example: dScale 3 and
+                // scale 2 give score 120 and credit 195.
+                esDestroyScore[i] = (int)(80 * (dScale / scale));
+                esCredit[i] = (int)(130 * (dScale / scale));
                 esXIncrement[i] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax);
                 esYIncrement[i] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[i] = esXIncrement[i];

@@ -40,10 +40,10 @@ namespace IxriTia
                 // For example, 40 * 1.5 gives 60 hits to destroy.
                 esHitsToDestroy[i] = (int)(40 * difficultyInGame);
                 esDamageInf[i] = (int)(200 * difficultyInGame);
-                // The ratio is truncated before the multiply, so score and credit move in whole
-                // steps. A ratio of 2.9 gives 250 score and 300 credit.
-                esDestroyScore[i] = 125 * (int)(dScale / scale);
-                esCredit[i] = 150 * (int)(dScale / scale); 
+                // The ratio is truncated only after the multiply. A ratio of 2.5 gives 312 score
+                // and 375 credit.
+                esDestroyScore[i] = (int)(125 * (dScale / scale));
+                esCredit[i] = (int)(150 * (dScale / scale)); 
                 esXIncrement[i] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax); 
                 esYIncrement[i] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[i] = esXIncrement[i];

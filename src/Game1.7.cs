@@ -45,11 +45,10 @@ int attGrav, int attachedTo)
                 // between whole multiples can leave the count unchanged.
                 esHitsToDestroy[shipCt] = (int)(4 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(4 * difficultyInGame);
-                // dScale / scale is cast to int before the multiply, so the fraction is dropped
-                // first. With dScale 3 and scale 2 the ratio 1.5 becomes 1 and the score is 25,
-                // not 37. Any scale larger than dScale gives a score of 0.
-                esDestroyScore[shipCt] = 25 * (int)(dScale / scale);
-                esCredit[shipCt] = 25 * (int)(dScale / scale);
+                // The score is truncated only after the multiply. With dScale 3 and scale 2 the
+                // ratio 1.5 gives a score of 37.
+                esDestroyScore[shipCt] = (int)(25 * (dScale / scale));
+                esCredit[shipCt] = (int)(25 * (dScale / scale));
                 // The random factor multiplies the base speed. With xSpeed 2 and a factor drawn
                 // between 0.5 and 1.5, the increment falls between 1 and 3. A negative factor
                 // reverses direction.
@@ -146,10 +145,9 @@ int attGrav, int attachedTo)
                 // damage to others stays at (int)(1 * difficulty).
                 esHitsToDestroy[shipCt] = (int)(1100 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(1 * difficultyInGame);
-                esDestroyScore[shipCt] = 500 * (int)(dScale / scale);
-                // Credit uses the same truncated dScale / scale ratio as score, so a scale above
-                // dScale pays 0 credit as well.
-                esCredit[shipCt] = 900 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(500 * (dScale / scale));
+                // Credit uses the same dScale / scale ratio as score.
+                esCredit[shipCt] = (int)(900 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -222,8 +220,8 @@ int attGrav, int attachedTo)
                 esHitsReceived[shipCt] = 0;
                 esHitsToDestroy[shipCt] = (int)(60 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(40 * difficultyInGame);
-                esDestroyScore[shipCt] = 500 * (int)(dScale / scale);
-                esCredit[shipCt] = 900 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(500 * (dScale / scale));
+                esCredit[shipCt] = (int)(900 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -305,8 +303,8 @@ int attGrav, int attachedTo)
                 esHitsReceived[shipCt] = 0;
                 esHitsToDestroy[shipCt] = (int)(50 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(40 * difficultyInGame);
-                esDestroyScore[shipCt] = 500 * (int)(dScale / scale);
-                esCredit[shipCt] = 900 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(500 * (dScale / scale));
+                esCredit[shipCt] = (int)(900 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -389,8 +387,8 @@ int attGrav, int attachedTo)
                 // difficultyInGame exceeds about 4294, far beyond any scaling used here.
                 esHitsToDestroy[shipCt] = (int)(500000 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(40 * difficultyInGame);
-                esDestroyScore[shipCt] = 500 * (int)(dScale / scale);
-                esCredit[shipCt] = 900 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(500 * (dScale / scale));
+                esCredit[shipCt] = (int)(900 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -465,8 +463,8 @@ int attGrav, int attachedTo)
                 esHitsReceived[shipCt] = 0;
                 esHitsToDestroy[shipCt] = (int)(500000 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(3 * difficultyInGame);
-                esDestroyScore[shipCt] = 900 * (int)(dScale / scale);
-                esCredit[shipCt] = 1100 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(900 * (dScale / scale));
+                esCredit[shipCt] = (int)(1100 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -543,8 +541,8 @@ int attGrav, int attachedTo)
                 esHitsReceived[shipCt] = 0;
                 esHitsToDestroy[shipCt] = (int)(500000 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(300 * difficultyInGame);
-                esDestroyScore[shipCt] = 900 * (int)(dScale / scale);
-                esCredit[shipCt] = 1100 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(900 * (dScale / scale));
+                esCredit[shipCt] = (int)(1100 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];
@@ -618,8 +616,8 @@ int attGrav, int attachedTo)
                 esHitsReceived[shipCt] = 0;
                 esHitsToDestroy[shipCt] = (int)(300 * difficultyInGame); //increase this # with difficulty
                 esDamageInf[shipCt] = (int)(40 * difficultyInGame);
-                esDestroyScore[shipCt] = 900 * (int)(dScale / scale);
-                esCredit[shipCt] = 1100 * (int)(dScale / scale);
+                esDestroyScore[shipCt] = (int)(900 * (dScale / scale));
+                esCredit[shipCt] = (int)(1100 * (dScale / scale));
                 esXIncrement[shipCt] = xSpeed * RandomBetweenFloat(rndXSpeedMin, rndXSpeedMax );
                 esYIncrement[shipCt] = ySpeed * RandomBetweenFloat(rndYSpeedMin, rndYSpeedMax);
                 esSpeedXRef[shipCt] = esXIncrement[shipCt];

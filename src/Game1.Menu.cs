@@ -1762,8 +1762,8 @@ namespace IxriTia
                     displayDelCon = false;
                     GamePublicVariables.deleteReadComplete = false;
                     GamePublicVariables.storageDeviceDisconnected = false;
-                    // Only a slot with a real save name is deleted; an empty "---" slot leaves
-                    // deleteInProgress set with nothing pending.
+                    // Only a slot with a real save name is deleted; an empty "---" slot clears
+                    // deleteInProgress again.
                     if (!(GamePublicVariables.savedGameName[MenuLoadGameOption].Substring(0, 3) == "---"))
                     {
                         GamePublicVariables.deleteFileName = GamePublicVariables.savedGameName[MenuLoadGameOption];
@@ -1784,6 +1784,10 @@ namespace IxriTia
                              instEnd = storyLineNum;
                              currentState = GameState.StateStorageDeviceDisconnected;
                         }
+                    }
+                    else
+                    {
+                        deleteInProgress = false;
                     }
                 }
 
@@ -2033,6 +2037,7 @@ namespace IxriTia
                             {
                             	//Wait!
                             }
+                            currentState = GameState.StateHangerBay;
                         }
                         else
                         {
@@ -2041,7 +2046,6 @@ namespace IxriTia
                             instEnd = storyLineNum;
                             currentState = GameState.StateStorageDeviceDisconnected;
                         }
-                        currentState = GameState.StateHangerBay;
                     }
                 }
                 /////////////// Instruction Menu
@@ -2905,6 +2909,10 @@ namespace IxriTia
                                                             itemJustPurchased[2, GamePublicVariables.acquiredItemsNumber[2] - 1] = true;
                                                             hBayAquireMenu = 2;
                                                             SortAcquiredItems(2);
+                                                        }
+                                                        else
+                                                        {
+                                                            acquireStop = true;
                                                         }
                                                     }
                                                     break;

@@ -629,6 +629,7 @@ namespace IxriTia
             // drone laser cost factor
             dsWeaponConsumpRegen[0] = 3f;
             dsWeaponConsumpRegen[1] = 2.5f;
+            dsWeaponConsumption[0] = 30f;
             dsWeaponConsumption[1] = 55f;
 
             // shield

@@ -536,8 +536,9 @@ namespace IxriTia
                     GamePublicVariables.deleteReadComplete = true;
                 }
             }
-            // Busy-waits on the calling thread until deleteReadComplete is true. If no file
-            // matches deleteFileName and nothing else sets the flag, this never returns.
+            // As in XBoxDeleteFiles, the delete is complete whether or not a file matched.
+            GamePublicVariables.deleteReadComplete = true;
+            // Busy-waits on the calling thread until deleteReadComplete is true.
             do { } while (!GamePublicVariables.deleteReadComplete);
 
         }
@@ -745,9 +746,9 @@ namespace IxriTia
                 GamePublicVariables.storageDeviceDisconnected = true;
             }
 
-            // Busy-waits until loadSetUpComplete is true. A missing file or a disconnected device
-            // leaves it false, so the call never returns.
-            do { } while (!GamePublicVariables.loadSetUpComplete);
+            // Busy-waits until loadSetUpComplete is true. A disconnected device, or a first run
+            // with no SETUP file found yet, leaves it false and ends the wait.
+            do { } while (!GamePublicVariables.loadSetUpComplete && !GamePublicVariables.storageDeviceDisconnected && GamePublicVariables.setUpFound);
         }
 
         // Loads the high score table, creating an empty one if none exists yet
@@ -915,9 +916,9 @@ namespace IxriTia
             GamePublicVariables.fileReadComplete = false;
 
             GamePublicVariables.storageDevice = Guide.EndShowStorageDeviceSelector(result);
-            // Busy-waits while no device is set. If the player cancels and
-            // EndShowStorageDeviceSelector returns null, this never exits.
-            while (GamePublicVariables.storageDevice == null)
+            // Busy-waits while no device is set and the selector is still open. If the player
+            // cancels, the device stays null and StateLoadSetUp asks for one again.
+            while (GamePublicVariables.storageDevice == null && !result.IsCompleted)
             {
             } // keeps it in a state of suspension
 

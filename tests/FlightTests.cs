@@ -112,6 +112,38 @@ namespace IxriTia.Tests
         }
 
         [Fact]
+        public void AGuidedMissileTurnsTowardItsTargetNoFasterThanItsMaximums()
+        {
+            using (GameHarness h = new GameHarness())
+            {
+                StartTrialFlight(h);
+                GameObject[] missiles = h.Get<GameObject[]>("bigMissile");
+                for (int m = 0; m < 3; m++)
+                {
+                    missiles[m].alive = m == 0;
+                }
+                missiles[0].position = new Microsoft.Xna.Framework.Vector3(1400, 700, 0);
+                h.Get<GameObject[]>("esShipObject")[0].position = new Microsoft.Xna.Framework.Vector3(-1400, -540, 0);
+                h.Get<int[]>("missileTargetNext")[0] = 0;
+                h.Get<float[]>("bigMissileMotionX")[0] = 0;
+                h.Get<float[]>("bigMissileMotionY")[0] = 0;
+                h.Get<float[]>("bmPreviousX")[0] = 1400;
+                h.Get<float[]>("bmPreviousY")[0] = 700;
+                h.Get<int[]>("bmReleaseTimer")[0] = 100;
+                h.Put("missileOB", 0);
+                h.Put("esNumberInCombo", 0);
+                h.Put("elapsedTime", 16);
+                for (int f = 0; f < 40; f++)
+                {
+                    h.Call("UpdateBigDefenderMissile77");
+                }
+                Assert.True(missiles[0].alive);
+                Assert.InRange(h.Get<float[]>("bigMissileMotionX")[0], -26f, -25f);
+                Assert.InRange(h.Get<float[]>("bigMissileMotionY")[0], -16f, -15f);
+            }
+        }
+
+        [Fact]
         public void EnemyFireIsTakenByTheShieldThenTheHullAndADecoyTakesItAll()
         {
             using (GameHarness h = new GameHarness())

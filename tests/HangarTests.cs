@@ -155,6 +155,23 @@ namespace IxriTia.Tests
         }
 
         [Fact]
+        public void BuyingEquipmentLeavesTheLoadedWeaponsOnTheirDisplaySlots()
+        {
+            using (GameHarness h = Hangar(100000))
+            {
+                Buy(h, 1, 0);
+                Buy(h, 1, 0);
+                Load(h, 1, 0);
+                Load(h, 1, 1);
+                int[] slots = (int[])GamePublicVariables.dsWeaponDisplaySlot.Clone();
+                Buy(h, 0, 5);
+                Buy(h, 0, 4);
+                Assert.Equal(4, GamePublicVariables.itemID[0, 0]);
+                Assert.Equal(slots, GamePublicVariables.dsWeaponDisplaySlot);
+            }
+        }
+
+        [Fact]
         public void LoadingKeepsToThreeShownWeaponsEachDroneOnceOneMountItsMissilesAndTheWeightLimit()
         {
             using (GameHarness h = Hangar(100000))

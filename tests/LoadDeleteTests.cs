@@ -46,8 +46,18 @@ namespace IxriTia.Tests
             {
                 h.MainMenu(2);
                 Assert.Equal(Game1.GameState.StateDeleteGame, h.State);
-                h.Press(Control.A);
-                h.Press(Control.X);
+                void DeleteRow(float stick)
+                {
+                    h.Pad.Set(Control.LeftStickY, stick);
+                    h.Frames(3);
+                    h.Pad.Set(Control.LeftStickY, 0);
+                    h.Frames(3);
+                    h.Press(Control.A);
+                    h.Press(Control.X);
+                }
+                DeleteRow(-1);
+                Assert.Equal(Game1.GameState.StateDeleteGame, h.State);
+                DeleteRow(1);
                 Assert.Equal(Game1.GameState.StateMainMenuScreen, h.State);
                 Assert.False(File.Exists(Path.Combine(h.SaveFolder, SaveName)));
             }

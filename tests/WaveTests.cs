@@ -137,6 +137,19 @@ namespace IxriTia.Tests
             }
         }
 
+        [Fact]
+        public void AShipsScoreAndCreditFollowAFractionalScaleRatio()
+        {
+            using (GameHarness h = new GameHarness(bought: true))
+            {
+                Launch(h, 4);
+                h.Frames(1, false);
+                h.Call("EnemyShipType44", 0, 1, 10f, 15f, 1500, 3000, 8f, 1.3f, 3.5f, 1.5f, 0.8f, 1.2f, 0.5f, 1.5f, false, false, false, 0f, 0f, 0f, false, -1000f, 1000f, 0, -1);
+                Assert.Equal(120, h.Get<int[]>("esDestroyScore")[0]);
+                Assert.Equal(195, h.Get<int[]>("esCredit")[0]);
+            }
+        }
+
         /// <summary>
         /// Runs the wave-end check on a flying wave of two ships, ship 1 a gravity well; the
         /// time is up at 10 s.
