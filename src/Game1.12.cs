@@ -699,14 +699,14 @@ namespace IxriTia
                             {
                                 if (esDisplayCoordY[i] > 0f)
                                 {
-                                    esShipObject[i].position.X -= (float)(esCargoTimer[i]) / 4000f;
-                                    esShipObject[i].position.Y += (float)(esCargoTimer[i]) / 15000f;
+                                    esShipObject[i].position.X -= esCargoTimer[i] / 4000f;
+                                    esShipObject[i].position.Y += esCargoTimer[i] / 15000f;
 
                                 }
                                 else
                                 {
-                                    esShipObject[i].position.X -= (float)(esCargoTimer[i]) / 4000f;
-                                    esShipObject[i].position.Y -= (float)(esCargoTimer[i]) / 15000f;
+                                    esShipObject[i].position.X -= esCargoTimer[i] / 4000f;
+                                    esShipObject[i].position.Y -= esCargoTimer[i] / 15000f;
                                 }
                             }
 
@@ -784,7 +784,7 @@ namespace IxriTia
                                     esAngle[i] += 0.011635528f;
                                     
                                 }
-                                esRotationFormation = (float)Math.Abs((float)(esAngle[i] - esAnglePrevious[i]));
+                                esRotationFormation = Math.Abs((float)(esAngle[i] - esAnglePrevious[i]));
                                 esAnglePrevious[i] = esAngle[i];
                                 if (esWayPointClockWise[i])
                                 {

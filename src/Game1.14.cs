@@ -199,8 +199,8 @@ namespace IxriTia {
                                 // This is the only case with fixed, unequal extents instead of one
                                 // random value for both: psXR is 1280 and psYB is 110. Lifetime,
                                 // growth and colour are still drawn per call.
-                                psTimer[j] = 0; psXL[j] = xLeft; psXR[j] = (float)1280;
-                                psYT[j] = yTop; psYB[j] = (float)110;
+                                psTimer[j] = 0; psXL[j] = xLeft; psXR[j] = 1280;
+                                psYT[j] = yTop; psYB[j] = 110;
                                 psLifeTime[j] = RandomBetweenInt(80, 130);
                                 psExpansion[j] = RandomBetweenFloat(0.1f, 0.5f);
                                 psRed[j] = (byte)RandomBetweenInt(0, 250); psGreen[j] = (byte)RandomBetweenInt(0, 250); psBlue[j] = (byte)RandomBetweenInt(200, 255);

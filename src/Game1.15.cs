@@ -293,7 +293,7 @@ namespace IxriTia
                 bmRotateAngleRads += MathHelper.Pi;
             }
 
-            esShipObject[shipID].rotation.X = (float)bmRotateAngleRads;
+            esShipObject[shipID].rotation.X = bmRotateAngleRads;
         }
 
         /// <summary>

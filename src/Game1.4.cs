@@ -179,7 +179,7 @@ namespace IxriTia
                                         // ms.
                                         if (attractorInitialTimer[j] < 1000)
                                         {
-                                            dsBeamPosX = (Math.Abs(defenderShip.position.X - esShipObject[j].position.X)) * (float)((float)attractorInitialTimer[j] / 1000);
+                                            dsBeamPosX = (Math.Abs(defenderShip.position.X - esShipObject[j].position.X)) * (float)(attractorInitialTimer[j] / 1000);
                                             dsBeamPosX = esShipObject[j].position.X - dsBeamPosX;
                                             attractorParticleTimer = 30;
 
@@ -282,8 +282,8 @@ namespace IxriTia
                                             if (attractorInitialTimer[0] < 4000)
                                             {
 
-                                                defenderShip.position.X = defenderShip.position.X + (-900 - defenderShip.position.X) * (float)((float)attractorInitialTimer[0] / 4000);
-                                                defenderShip.position.Y = defenderShip.position.Y + (150 - defenderShip.position.Y) * (float)((float)attractorInitialTimer[0] / 4000);
+                                                defenderShip.position.X = defenderShip.position.X + (-900 - defenderShip.position.X) * (float)(attractorInitialTimer[0] / 4000);
+                                                defenderShip.position.Y = defenderShip.position.Y + (150 - defenderShip.position.Y) * (float)(attractorInitialTimer[0] / 4000);
 
                                             }
 
@@ -787,7 +787,7 @@ namespace IxriTia
                                     es2DX = (esShipObject[j].position.X * coordinateX2D_M + coordinateX2D_C);
                                     es2DY = (esShipObject[j].position.Y * coordinateY2D_M + coordinateY2D_C);
 
-                                    drawPosName = (int)(esName[j].Length *9 / 2);
+                                    drawPosName = esName[j].Length *9 / 2;
 
 
 
@@ -796,7 +796,7 @@ namespace IxriTia
                                         // The health bar is 40 px when the enemy is undamaged and
                                         // shrinks to 0 at hitsToDestroy. With 3 of 10 hits taken
                                         // it is 28 px.
-                                        ebard = 40f * (1 - ((float)esHitsReceived[j] / (float)esHitsToDestroy[j]));
+                                        ebard = 40f * (1 - (esHitsReceived[j] / esHitsToDestroy[j]));
 
 
                                         spriteBatch.Draw(esEnergyBar, new Rectangle((int)es2DX - esDisplayCoordX[j], (int)es2DY - esDisplayCoordY[j], (int)ebard, 5), new Color((byte)0, (byte)255, (byte)0, (byte)255));
@@ -812,7 +812,7 @@ namespace IxriTia
                                         // previous frame, because it is refreshed further down.
                                         if (defender2DYPos > (es2DY - 20) && defender2DYPos < (es2DY + 20))
                                         {
-                                            ebard = 40f * (1 - ((float)esHitsReceived[j] / (float)esHitsToDestroy[j]));
+                                            ebard = 40f * (1 - (esHitsReceived[j] / esHitsToDestroy[j]));
 
 
                                             spriteBatch.Draw(esEnergyBar, new Rectangle((int)es2DX - esDisplayCoordX[j], (int)es2DY - esDisplayCoordY[j], (int)ebard, 5), new Color((byte)0, (byte)255, (byte)0, (byte)255));
@@ -966,7 +966,7 @@ namespace IxriTia
                                         wepGreen = 0;
                                     }
 
-                                    spriteBatch.Draw(gunTempDisplay, new Rectangle(868, dsWeaponDisplayY, (int)weaponBarY, 13), new Color((byte)wepRed, (byte)wepGreen, (byte)0, (byte)255));
+                                    spriteBatch.Draw(gunTempDisplay, new Rectangle(868, dsWeaponDisplayY, (int)weaponBarY, 13), new Color(wepRed, wepGreen, (byte)0, (byte)255));
                                     break;
                             }
 
@@ -2971,7 +2971,7 @@ namespace IxriTia
                     float shotsFired = GamePublicVariables.fireCounter; if (shotsFired <= 0f) shotsFired = 1f;
                     // Efficiency is hits on enemies over shots fired, as a percentage. With 45
                     // hits from 60 shots it shows "75.00 %".
-                    float cv = ((float)esHitsAccumulator / shotsFired) * 100;
+                    float cv = (esHitsAccumulator / shotsFired) * 100;
 
                     spriteBatch.DrawString(MenuFont, "YOUR FIRE EFFICIENCY", new Vector2(530, 550), Color.Cyan);
                     drawPos = 1080 - ((cv.ToString("F2")).Length * 4) / 2;
@@ -3177,7 +3177,7 @@ namespace IxriTia
                                 spriteBatch.DrawString(Info, instructionLine[i], new Vector2(125, 70 + (instLineCounter * 27)), Color.White);
                             }
 
-                            storyLineFloat = (int)storyLineNum;
+                            storyLineFloat = storyLineNum;
 
                             // The marker sits at scroll line over total lines, across 500 px from
                             // Y 60. storyLineNum of 0 gives a divide by zero, which produces
@@ -3297,7 +3297,7 @@ namespace IxriTia
                         spriteBatch.DrawString(Info, trialLine[i], new Vector2(125, 190 + (instLineCounter * 27)), Color.White);
                     }
 
-                    storyLineFloat = (int)storyLineNum;
+                    storyLineFloat = storyLineNum;
 
                     scrollPos = 190 + (textScrollInd / storyLineFloat) * 175;
 

@@ -166,7 +166,7 @@ namespace IxriTia
             {
                 defenderSphere = bigMissile[0].model.Meshes[0].BoundingSphere;
                 defenderSphere.Center = bigMissile[0].position;
-                defenderSphere.Radius *= ((float)bigMissile[0].scale * 3);
+                defenderSphere.Radius *= bigMissile[0].scale * 3;
             }
             else if (dsShieldOn)
             {
@@ -180,7 +180,7 @@ namespace IxriTia
             {
                 defenderSphere = defenderShip.model.Meshes[0].BoundingSphere;
                 defenderSphere.Center = defenderShip.position;
-                defenderSphere.Radius *= (float)defenderShip.scale;
+                defenderSphere.Radius *= defenderShip.scale;
             }
 
             for (int i = 0; i < numShips; i++)
@@ -349,7 +349,7 @@ namespace IxriTia
             {
                 defenderSphere = defenderShip.model.Meshes[0].BoundingSphere;
                 defenderSphere.Center = defenderShip.position;
-                defenderSphere.Radius *= (float)defenderShip.scale;
+                defenderSphere.Radius *= defenderShip.scale;
             }
             else
             {

@@ -720,7 +720,7 @@ namespace IxriTia
 
                 if (gamePadCurrentState.ThumbSticks.Right.Y != 0)
                 {
-                     thumbStickTimer += (int)elapsedTime;
+                     thumbStickTimer += elapsedTime;
                      targetLocated = false;
                      // Right-stick target stepping repeats at most once per 150 ms, and only while
                      // the target cross is showing.
@@ -934,8 +934,8 @@ namespace IxriTia
                 defender2DYPos = defenderShip.position.Y * coordinateY2D_M + coordinateY2D_C;
 
                 // The ship is kept inside the play area; X stays 100 units inside each side edge.
-                defenderShip.position.Y = MathHelper.Clamp(defenderShip.position.Y, clampY, (float)mSYTop);
-                defenderShip.position.X = MathHelper.Clamp(defenderShip.position.X, (float)(mSXLeft+100), (float)(mSXRight-100));
+                defenderShip.position.Y = MathHelper.Clamp(defenderShip.position.Y, clampY, mSYTop);
+                defenderShip.position.X = MathHelper.Clamp(defenderShip.position.X, mSXLeft+100, mSXRight-100);
 
                 if (LevelOver)
                 {
@@ -3644,7 +3644,7 @@ namespace IxriTia
                 if (sgStickTimer3 > 60)
                 {
                     sgStickTimer3 = 0;
-                    storyLineFloat = (float)storyLineNum;  // Just to ensure the right kind of division here..
+                    storyLineFloat = storyLineNum;  // Just to ensure the right kind of division here..
                     // scrollVal steps the scroll marker so it spans the text. For 48 lines, 1 + 16
                     // / 32 = 1.5. storyLineNum must exceed the 16 visible lines for a finite step.
                     scrollVal = 1f + (16f / (storyLineFloat - 16f));  // Should give us a smoother scroll
@@ -4213,7 +4213,7 @@ namespace IxriTia
 
                 if (!Guide.IsVisible && StorageDeviceSelectorShowed == true)
                 {
-                    waitTimer += (int)elapsedTime;
+                    waitTimer += elapsedTime;
                     // This gives the device selector 2000 ms to fill in storageDevice through its
                     // callback before the result is judged.
                     if (waitTimer > 2000) 
@@ -4654,7 +4654,7 @@ namespace IxriTia
                     if (sgStickTimer3 > 60)
                     {
                         sgStickTimer3 = 0;
-                        storyLineFloat = (float)storyLineNum;  // Just to ensure the right kind of division here..
+                        storyLineFloat = storyLineNum;  // Just to ensure the right kind of division here..
                         // Instruction text shows 18 lines; for 36 lines the step is 1 + 18 / 18 =
                         // 2.
                         scrollVal = 1f + (18f / (storyLineFloat - 18f));  // Should give us a smoother scroll
@@ -4794,7 +4794,7 @@ namespace IxriTia
                         soundBank.PlayCue("AButtonPress1");
 
                         strOC = "Commander";
-                            switch (((PlayerIndex)controllingPlayer).ToString())
+                            switch (controllingPlayer.ToString())
                             {
                                 case "One":
                                     {
@@ -4863,7 +4863,7 @@ namespace IxriTia
                 if (sgStickTimer3 > 60)
                 {
                     sgStickTimer3 = 0;
-                    storyLineFloat = (float)storyLineNum;  // Just to ensure the right kind of division here..
+                    storyLineFloat = storyLineNum;  // Just to ensure the right kind of division here..
                     // The trial text shows 7 lines; for 21 lines the step is 1 + 7 / 14 = 1.5.
                     scrollVal = 1f + (7f / (storyLineFloat - 7f));  // Should give us a smoother scroll
                     if (gamePadCurrentState.ThumbSticks.Left.Y < 0f) 

@@ -231,13 +231,13 @@ namespace IxriTia
                             // used for both pairs.
                             if ((esShipObject[2].alive) && !(esIsCrashing[2]))
                             {
-                                ParticleInitiate(11, (int)es2DX - 4, (int)170);
-                                ParticleInitiate(11, (int)es2DX - 4, (int)250);
+                                ParticleInitiate(11, (int)es2DX - 4, 170);
+                                ParticleInitiate(11, (int)es2DX - 4, 250);
                             }
                             if ((esShipObject[3].alive) && !(esIsCrashing[3]))
                             {
-                                ParticleInitiate(11, (int)es2DX - 4, (int)340);
-                                ParticleInitiate(11, (int)es2DX - 4, (int)420);
+                                ParticleInitiate(11, (int)es2DX - 4, 340);
+                                ParticleInitiate(11, (int)es2DX - 4, 420);
                             }
 
                             // A very large fire interval holds off normal fire from object 1 while
