@@ -32,10 +32,10 @@ namespace IxriTia
             // of at least 2560x1440 gives 2.
             mSXC = backBufferWidthActual / 1280;
             mSYC = backBufferHeightActual / 720;
-            mSXLeft = -1450;
-            mSXRight = 1450;
-            mSYTop = 770;
-            mSYBottom = -550;
+            mSXLeft = GameConstants.modelSpaceLeft;
+            mSXRight = GameConstants.modelSpaceRight;
+            mSYTop = GameConstants.modelSpaceTop;
+            mSYBottom = GameConstants.modelSpaceBottom;
 
             backBufferWidth = 1280;
 

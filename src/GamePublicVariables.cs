@@ -70,11 +70,8 @@ namespace IxriTia
         public static int dsWeaponDisplayCounter = 1;
         public static int[] dsWeaponDisplaySlot = new int[3];
         public static int[] dsWeaponFireDisplay = new int[3];
-        /// <summary>
-        /// Sized 5 to match GameConstants.dsWeaponsMax; if one changes, change the other.
-        /// </summary>
-        public static int[] totalWeapons = new int[5];
-        public static int[] totalWeaponsListID = new int[5];
+        public static int[] totalWeapons = new int[GameConstants.dsWeaponsMax];
+        public static int[] totalWeaponsListID = new int[GameConstants.dsWeaponsMax];
 
         /// <summary>
         /// A value of -1 means no mission has been chosen to load.

@@ -141,8 +141,8 @@ namespace IxriTia
                 data.itemListID0 = new int[50];
                 data.itemListID1 = new int[50];
                 data.itemListID2 = new int[50];
-                data.totalWeapons = new int[5];
-                data.totalWeaponsListID = new int[5];
+                data.totalWeapons = new int[GameConstants.dsWeaponsMax];
+                data.totalWeaponsListID = new int[GameConstants.dsWeaponsMax];
 
                 // Pull live game variables into proper struct
                 data.currentLevel = GamePublicVariables.currentLevel;
@@ -183,7 +183,7 @@ namespace IxriTia
                     data.itemListID1[i] = GamePublicVariables.itemListID[1, i];
                     data.itemListID2[i] = GamePublicVariables.itemListID[2, i];
                 }
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < GameConstants.dsWeaponsMax; i++)
                 {
                     data.totalWeapons[i] = GamePublicVariables.totalWeapons[i];
                     data.totalWeaponsListID[i] = GamePublicVariables.totalWeaponsListID[i];
@@ -251,8 +251,8 @@ namespace IxriTia
                 data.itemListID0 = new int[50];
                 data.itemListID1 = new int[50];
                 data.itemListID2 = new int[50];
-                data.totalWeapons = new int[5];
-                data.totalWeaponsListID = new int[5];
+                data.totalWeapons = new int[GameConstants.dsWeaponsMax];
+                data.totalWeaponsListID = new int[GameConstants.dsWeaponsMax];
 
                 // Open a storage container and a file for this save game
                 StorageContainer container = storageDevice.OpenContainer(GamePublicVariables.sgContainerName);
@@ -308,7 +308,7 @@ namespace IxriTia
                             GamePublicVariables.itemListID[1, j] = data.itemListID1[j];
                             GamePublicVariables.itemListID[2, j] = data.itemListID2[j];
                         }
-                        for (int j = 0; j < 5; j++)
+                        for (int j = 0; j < GameConstants.dsWeaponsMax; j++)
                         {
                             GamePublicVariables.totalWeapons[j] = data.totalWeapons[j];
                             GamePublicVariables.totalWeaponsListID[j] = data.totalWeaponsListID[j];
