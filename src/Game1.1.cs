@@ -149,10 +149,10 @@ namespace IxriTia
             levelBoss = new bool[58];
 
             // Text line buffers are drawn before any file fills them, so they start empty.
-            st = new string[100]; briefingLine = new string[100]; instructionLine = new string[100]; trialLine = new string[100];
+            equipmentLine = new string[100]; briefingLine = new string[100]; instructionLine = new string[100]; trialLine = new string[100];
             for (int i = 0; i < 100; i++)
             {
-                st[i] = ""; briefingLine[i] = ""; instructionLine[i] = ""; trialLine[i] = "";
+                equipmentLine[i] = ""; briefingLine[i] = ""; instructionLine[i] = ""; trialLine[i] = "";
             }
 
             // Hangar items [category, item ID].

@@ -107,9 +107,9 @@ namespace IxriTia
             foreach (string line in lines)
             {
                 storyLineNum += 1;
-                // A file with more lines than st holds throws IndexOutOfRangeException; lines past
+                // A file with more lines than equipmentLine holds throws IndexOutOfRangeException; lines past
                 // the new count keep their earlier text.
-                st[storyLineNum] = line;
+                equipmentLine[storyLineNum] = line;
             }
         }
         // Arrange to read text file for briefing

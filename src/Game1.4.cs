@@ -2277,7 +2277,7 @@ namespace IxriTia
                             {
                                 for (int i = 0; i < storyLineNum; i++)
                                 {
-                                    spriteBatch.DrawString(ListFont, st[i], new Vector2(170, 180 + (i * 20)), Color.White);
+                                    spriteBatch.DrawString(ListFont, equipmentLine[i], new Vector2(170, 180 + (i * 20)), Color.White);
                                 }
                                 // The purchase list shows a scrollbar only when there are more
                                 // items than the visible row count. The marker height is the
@@ -2318,7 +2318,7 @@ namespace IxriTia
                             {
                                 for (int i = 0; i < storyLineNum; i++)
                                 {
-                                    spriteBatch.DrawString(ListFont, st[i], new Vector2(700, 180 + (i * 20)), Color.White);
+                                    spriteBatch.DrawString(ListFont, equipmentLine[i], new Vector2(700, 180 + (i * 20)), Color.White);
                                 }
                             }
 

@@ -787,7 +787,7 @@ namespace IxriTia
         /// Kills missiles outside the play area, then moves the live ones: straight acceleration
         /// for the first 100 time units, then steering toward the target ship.
         /// </summary>
-        public void UpdateBigDefenderMissile77()
+        public void UpdateBigDefenderMissile()
         {
             for (int counter = 0; counter < dsBigMissileMaxNum[missileOB]; counter++)
             {

@@ -1407,7 +1407,7 @@ namespace IxriTia
                 {
                     if (missileOB >= 0)
                     {
-                        UpdateBigDefenderMissile77();
+                        UpdateBigDefenderMissile();
                     }
 
                     dsFireCollisionCheck();
@@ -2286,12 +2286,12 @@ namespace IxriTia
                                     else
                                     {
                                          soundBank.PlayCue("Unable2");
-                                        st[0] = "Nothing Currently Acquired In This Section";
+                                        equipmentLine[0] = "Nothing Currently Acquired In This Section";
                                         // This clears the other 99 text lines so earlier item text
                                         // does not show under the notice.
                                         for (int i = 1; i < 100; i++)
                                         {
-                                            st[i] = "";
+                                            equipmentLine[i] = "";
                                         }
                                     }
                                 }
@@ -2490,10 +2490,10 @@ namespace IxriTia
                                 else
                                 {
                                      soundBank.PlayCue("Unable2");
-                                    st[0] = "Nothing Currently Acquired In This Section";
+                                    equipmentLine[0] = "Nothing Currently Acquired In This Section";
                                     for (int i = 1; i < 100; i++)
                                     {
-                                        st[i] = "";
+                                        equipmentLine[i] = "";
                                     }
                                 }
                             }
@@ -3421,10 +3421,10 @@ namespace IxriTia
                             purchaseEnd = purchaseNumToDisplay[hBayPurchaseMenu];
                             purchasePointer = 1;
                             purchaseOption = 0;
-                            st[0] = "Nothing Currently Acquired In This Section";
+                            equipmentLine[0] = "Nothing Currently Acquired In This Section";
                             for (int i = 1; i < 100; i++)
                             {
-                                st[i] = "";
+                                equipmentLine[i] = "";
                             }
                         }
                     }

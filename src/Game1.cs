@@ -924,7 +924,7 @@ namespace IxriTia
         private string[] unlockedFileName;
         private string[] voiceFile;
         private string[] explosions;
-        private string[] st;
+        private string[] equipmentLine;
         private string[] briefingLine;
         private string[] instructionLine;
         private string[] trialLine;

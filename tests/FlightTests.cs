@@ -135,7 +135,7 @@ namespace IxriTia.Tests
                 h.Put("elapsedTime", 16);
                 for (int f = 0; f < 40; f++)
                 {
-                    h.Call("UpdateBigDefenderMissile77");
+                    h.Call("UpdateBigDefenderMissile");
                 }
                 Assert.True(missiles[0].alive);
                 Assert.InRange(h.Get<float[]>("bigMissileMotionX")[0], -26f, -25f);
