@@ -1,1 +1,0 @@
-using Microsoft.Xna.Framework;
