@@ -179,7 +179,7 @@ namespace IxriTia
                                         // ms.
                                         if (attractorInitialTimer[j] < 1000)
                                         {
-                                            dsBeamPosX = (Math.Abs(defenderShip.position.X - esShipObject[j].position.X)) * (float)(attractorInitialTimer[j] / 1000);
+                                            dsBeamPosX = (Math.Abs(defenderShip.position.X - esShipObject[j].position.X)) * (attractorInitialTimer[j] / 1000);
                                             dsBeamPosX = esShipObject[j].position.X - dsBeamPosX;
                                             attractorParticleTimer = 30;
 
@@ -282,8 +282,8 @@ namespace IxriTia
                                             if (attractorInitialTimer[0] < 4000)
                                             {
 
-                                                defenderShip.position.X = defenderShip.position.X + (-900 - defenderShip.position.X) * (float)(attractorInitialTimer[0] / 4000);
-                                                defenderShip.position.Y = defenderShip.position.Y + (150 - defenderShip.position.Y) * (float)(attractorInitialTimer[0] / 4000);
+                                                defenderShip.position.X = defenderShip.position.X + (-900 - defenderShip.position.X) * (attractorInitialTimer[0] / 4000);
+                                                defenderShip.position.Y = defenderShip.position.Y + (150 - defenderShip.position.Y) * (attractorInitialTimer[0] / 4000);
 
                                             }
 

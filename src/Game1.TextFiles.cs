@@ -107,8 +107,8 @@ namespace IxriTia
             foreach (string line in lines)
             {
                 storyLineNum += 1;
-                // A file with more lines than equipmentLine holds throws IndexOutOfRangeException; lines past
-                // the new count keep their earlier text.
+                // A file with more lines than equipmentLine holds throws IndexOutOfRangeException;
+                // lines past the new count keep their earlier text.
                 equipmentLine[storyLineNum] = line;
             }
         }
